@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using C1.Win.C1Command;
+using C1.Win.C1Input;
+using C1.Win.C1FlexGrid;
+using System.IO;
+
+namespace TELSAVO
+{
+    public partial class ProjectLoadForm : Form
+    {
+        public string strSelectProjectName = "";
+        public string strSelectCheckURI = "";
+        public bool bCheckHtml = true;
+        public bool bCheckCss = true;
+
+        public ProjectLoadForm()
+        {
+            InitializeComponent();
+        }
+
+        private void c1ButtonProjectFolder_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog objFolderBrowserDialog = new FolderBrowserDialog();
+            if (objFolderBrowserDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                c1TextBoxProjectFolder.Text = objFolderBrowserDialog.SelectedPath;
+
+                GetProjectInfo();
+            }
+        }
+
+        private void GetProjectInfo()
+        {
+            ClearGrid();
+
+            // One-based number shown in the first column.
+            int i = 1;
+
+            string[] paths = Directory.GetFiles(c1TextBoxProjectFolder.Text, "*.telsavo");
+
+            string str0, str1, str2, str3, str4, str5;
+
+            foreach (string strPath in paths)
+            {
+                str0 = IniControl.getIni(strPath, "Project", "ProjectName");
+                str1 = IniControl.getIni(strPath, "Project", "ValidateURL"); // URL
+                str2 = IniControl.getIni(strPath, "Project", "DateTime");
+                str3 = IniControl.getIni(strPath, "Project", "CheckPage");
+                str4 = IniControl.getIni(strPath, "Project", "CheckHtml");
+                str5 = IniControl.getIni(strPath, "Project", "CheckCss");
+
+                // Only the exact INI strings "True" and "False" map to Y and N. Any other value,
+                // including a missing key, shows "-".
+                if ("True" == str4) str4 = "Y";
+                else if ("False" == str4) str4 = "N";
+                else str4 = "-";
+
+                if ("True" == str5) str5 = "Y";
+                else if ("False" == str5) str5 = "N";
+                else str5 = "-";
+
+                Row row = c1FlexGrid1.AddItem(i.ToString());
+                c1FlexGrid1.SetData(row.Index, "projectname", str0); //name
+                c1FlexGrid1.SetData(row.Index, "uri", str1); //uri
+                c1FlexGrid1.SetData(row.Index, "validate", str2); //date
+                c1FlexGrid1.SetData(row.Index, "checkpage", str3); //check page
+                c1FlexGrid1.SetData(row.Index, "checkhtml", str4); //check html
+                c1FlexGrid1.SetData(row.Index, "checkcss", str5);  //check css
+                i++;
+            }
+        }
+
+        public void ClearGrid()
+        {
+            // Row 0 is the header row and is kept. Removing from the bottom up keeps the remaining
+            // indices valid.
+            for (int i = c1FlexGrid1.Rows.Count - 1; i > 0; i--)
+            {
+                c1FlexGrid1.Rows.Remove(i);
+            }
+        }
+
+        private void ProjectLoadForm_Load(object sender, EventArgs e)
+        {
+            ConfigInfo configInfo = ConfigInfo.Instance;
+            c1TextBoxProjectFolder.Text = configInfo.ProjectFolder;
+
+            GetProjectInfo();          
+        }
+
+        private void c1ButtonOpen_Click(object sender, EventArgs e)
+        {
+            if (c1FlexGrid1.RowSel > 0)
+            {
+                Row row = c1FlexGrid1.Rows[c1FlexGrid1.RowSel];
+
+                strSelectProjectName = (string)row["projectname"];
+                strSelectCheckURI    = (string)row["uri"];
+                // Anything other than "N" counts as checked, including "-" for a missing or
+                // unrecognized value.
+                bCheckHtml           = ((string)row["checkhtml"] == "N" ? false : true);
+                bCheckCss            = ((string)row["checkcss"] == "N" ? false : true);
+                return;
+            }
+
+            // The Open button's DialogResult is OK, so without a selected data row this resets it
+            // to None and keeps the dialog open.
+            this.DialogResult = DialogResult.None;
+        }
+
+        private void c1ButtonDeleteProject_Click(object sender, EventArgs e)
+        {
+            if (c1FlexGrid1.RowSel > 0)
+            {
+                Row row = c1FlexGrid1.Rows[c1FlexGrid1.RowSel];
+                // Paths are built from the ProjectName key, so deletion assumes the folder and the
+                // .telsavo file carry that name.
+                DeleteProject((string)row["projectname"]);               
+            }
+
+            GetProjectInfo();
+        }
+
+        private void c1ButtonClearProject_Click(object sender, EventArgs e)
+        {
+            // Skips header row 0 and deletes every listed project.
+            for (int i = c1FlexGrid1.Rows.Count - 1; i > 0; i--)
+            {
+                Row row = c1FlexGrid1.Rows[i];
+                DeleteProject((string)row["projectname"]);             
+            }
+
+            GetProjectInfo();
+        }
+
+        private void DeleteProject(string strProjectName)
+        {
+            // Directory Delete
+            string strPath1 = c1TextBoxProjectFolder.Text + "\\" + strProjectName;
+
+            // file delete            
+            string strPath2 = c1TextBoxProjectFolder.Text + "\\" + strProjectName + ".telsavo";
+            
+            // Deletes recursively. If the folder is missing, this throws and the .telsavo file is
+            // left in place.
+            Directory.Delete(strPath1, true);
+            File.Delete(strPath2);
+        }
+
+    }
+}
