@@ -20,6 +20,7 @@ namespace TELSAVO {
         private RibbonGroup ribbonGroup1;
         private RibbonButton ribbonButtonCheckURI;
         private RibbonButton ribbonButtonCheckFile;
+        private RibbonButton ribbonButtonCheckDirect;
         private RibbonGroup ribbonGroup2;
         private RibbonButton ribbonButtonExit;
         private C1StatusBar c1StatusBar1;
@@ -33,6 +34,7 @@ namespace TELSAVO {
         private ImageList imageList1;
         private RibbonGroup ribbonGroup5;
         private RibbonButton ribbonButtonOpenProject;
+        private RibbonButton ribbonButtonSaveProject;
         private ImageList imageList2;
         private RibbonGroup ribbonGroup4;
         private RibbonButton ribbonButtonAbout;
@@ -72,8 +74,10 @@ namespace TELSAVO {
             this.ribbonGroup1 = new C1.Win.C1Ribbon.RibbonGroup();
             this.ribbonButtonCheckURI = new C1.Win.C1Ribbon.RibbonButton();
             this.ribbonButtonCheckFile = new C1.Win.C1Ribbon.RibbonButton();
+            this.ribbonButtonCheckDirect = new C1.Win.C1Ribbon.RibbonButton();
             this.ribbonGroup5 = new C1.Win.C1Ribbon.RibbonGroup();
             this.ribbonButtonOpenProject = new C1.Win.C1Ribbon.RibbonButton();
+            this.ribbonButtonSaveProject = new C1.Win.C1Ribbon.RibbonButton();
             this.ribbonGroup3 = new C1.Win.C1Ribbon.RibbonGroup();
             this.ribbonButtonConfig = new C1.Win.C1Ribbon.RibbonButton();
             this.ribbonGroup4 = new C1.Win.C1Ribbon.RibbonGroup();
@@ -140,6 +144,7 @@ namespace TELSAVO {
             // 
             this.ribbonGroup1.Items.Add(this.ribbonButtonCheckURI);
             this.ribbonGroup1.Items.Add(this.ribbonButtonCheckFile);
+            this.ribbonGroup1.Items.Add(this.ribbonButtonCheckDirect);
             this.ribbonGroup1.Name = "ribbonGroup1";
             this.ribbonGroup1.Text = "평가마법사";
             // 
@@ -163,9 +168,20 @@ namespace TELSAVO {
             this.ribbonButtonCheckFile.ToolTip = "FILE을 이용한 평가";
             this.ribbonButtonCheckFile.Click += new System.EventHandler(this.ribbonButtonCheckFile_Click);
             // 
+            // ribbonButtonCheckDirect
+            // 
+            this.ribbonButtonCheckDirect.Description = "직접 입력을 통한 평가";
+            this.ribbonButtonCheckDirect.LargeImage = ((System.Drawing.Image)(resources.GetObject("ribbonButtonCheckDirect.LargeImage")));
+            this.ribbonButtonCheckDirect.Name = "ribbonButtonCheckDirect";
+            this.ribbonButtonCheckDirect.Text = "직접입력";
+            this.ribbonButtonCheckDirect.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;
+            this.ribbonButtonCheckDirect.ToolTip = "직접 입력을 통한 평가";
+            this.ribbonButtonCheckDirect.Click += new System.EventHandler(this.ribbonButtonCheckDirect_Click);
+            // 
             // ribbonGroup5
             // 
             this.ribbonGroup5.Items.Add(this.ribbonButtonOpenProject);
+            this.ribbonGroup5.Items.Add(this.ribbonButtonSaveProject);
             this.ribbonGroup5.Name = "ribbonGroup5";
             this.ribbonGroup5.Text = "이전 프로젝트";
             // 
@@ -178,6 +194,16 @@ namespace TELSAVO {
             this.ribbonButtonOpenProject.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;
             this.ribbonButtonOpenProject.ToolTip = "프로젝트 불러오기";
             this.ribbonButtonOpenProject.Click += new System.EventHandler(this.ribbonButtonOpenProject_Click);
+            // 
+            // ribbonButtonSaveProject
+            // 
+            this.ribbonButtonSaveProject.Description = "프로젝트 저장";
+            this.ribbonButtonSaveProject.LargeImage = ((System.Drawing.Image)(resources.GetObject("ribbonButtonSaveProject.LargeImage")));
+            this.ribbonButtonSaveProject.Name = "ribbonButtonSaveProject";
+            this.ribbonButtonSaveProject.Text = "저장";
+            this.ribbonButtonSaveProject.TextImageRelation = C1.Win.C1Ribbon.TextImageRelation.ImageAboveText;
+            this.ribbonButtonSaveProject.ToolTip = "프로젝트 저장";
+            this.ribbonButtonSaveProject.Click += new System.EventHandler(this.ribbonButtonSaveProject_Click);
             // 
             // ribbonGroup3
             // 

@@ -602,7 +602,7 @@ namespace TELSAVO
 
                 eTypeDocument documentType = this.eDocumentType;
                 ///문서 형식 자동 탐지
-                if( documentType == eTypeDocument.DocumnetAuto )
+                if( documentType == eTypeDocument.DocumentAutoDetect )
                     documentType = DetectDocumentType( FileName );
                 switch( documentType )
                 {
@@ -1930,7 +1930,7 @@ namespace TELSAVO
                 try
                 {
                     formProgress = new ProgressForm();
-                    formProgress.SetProjectInfo(eCheckType.CheckTypeURI, strProjectName, strCheckURI, info.CheckLink, info.MaxDepth, info.MaxPages);
+                    formProgress.SetProjectInfo(eCheckType.CheckTypeFile, strProjectName, strCheckURI, info.CheckLink, info.MaxDepth, info.MaxPages);
                     trRunner = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(ThreadProcHtml));
                     trRunner.Start(this);
 
@@ -1954,6 +1954,27 @@ namespace TELSAVO
                 strProjectName = dlg.strProjectName;
                 strCheckURI = dlg.strCheckURI;
                 currentCheckType = eCheckType.CheckTypeDirect;
+                // The direct run checks HTML only (ValidateDIRECT).
+                bCheckHtml = true;
+                bCheckCss = false;
+
+                try
+                {
+                    ConfigInfo info = ConfigInfo.Instance;
+                    formProgress = new ProgressForm();
+                    formProgress.SetProjectInfo(eCheckType.CheckTypeDirect, strProjectName, "", info.CheckLink, info.MaxDepth, info.MaxPages);
+                    trRunner = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(ThreadProcHtml));
+                    trRunner.Start(this);
+
+                    if (formProgress.ShowDialog(this) == System.Windows.Forms.DialogResult.Cancel)
+                    {
+                        ValidateCancel();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 

@@ -1,0 +1,72 @@
+namespace TELSAVO
+{
+    partial class BetaPopupForm
+    {
+        /// <summary>
+        /// 필수 디자이너 변수입니다.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form 디자이너에서 생성한 코드
+
+        private void InitializeComponent()
+        {
+			this.label1 = new System.Windows.Forms.Label();
+			this.c1ButtonOK = new C1.Win.C1Input.C1Button();
+			this.SuspendLayout();
+			// 
+			// label1
+			// 
+			this.label1.AutoSize = true;
+			this.label1.ForeColor = System.Drawing.Color.Black;
+			this.label1.Location = new System.Drawing.Point(30, 30);
+			this.label1.Name = "label1";
+			this.label1.TabIndex = 0;
+			this.label1.Text = "본 프로그램은 베타 버전입니다.\n사용 중 문제가 있을 수 있습니다.";
+			// 
+			// c1ButtonOK
+			// 
+			this.c1ButtonOK.Location = new System.Drawing.Point(225, 90);
+			this.c1ButtonOK.Name = "c1ButtonOK";
+			this.c1ButtonOK.Size = new System.Drawing.Size(75, 23);
+			this.c1ButtonOK.TabIndex = 1;
+			this.c1ButtonOK.Text = "확인";
+			this.c1ButtonOK.UseVisualStyleBackColor = true;
+			this.c1ButtonOK.VisualStyleBaseStyle = C1.Win.C1Input.VisualStyle.Office2007Blue;
+			this.c1ButtonOK.Click += new System.EventHandler(this.c1ButtonOK_Click);
+			// 
+			// BetaPopupForm
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(242)))), ((int)(((byte)(251)))));
+			this.ClientSize = new System.Drawing.Size(320, 130);
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.c1ButtonOK);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "BetaPopupForm";
+			this.ShowIcon = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "웹표준 진단도구 (beta)";
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+        }
+
+        #endregion
+        private System.Windows.Forms.Label label1;
+        private C1.Win.C1Input.C1Button c1ButtonOK;
+    }
+}
