@@ -21,7 +21,8 @@ static class Program
 
     static int Main(string[] args)
     {
-        string[] fields = string.Join(" ", args).Replace("/s", "").Trim().Trim('"').Split('|');
+        int first = args.Length > 0 && args[0] == "/s" ? 1 : 0;
+        string[] fields = string.Join(" ", args, first, args.Length - first).Trim().Trim('"').Split('|');
         if (fields.Length < 5)
         {
             Console.Error.WriteLine("usage: DyLinkTest /s \"page|temp|wait|seconds|result|receive\"");
