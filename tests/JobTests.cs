@@ -47,7 +47,6 @@ namespace TELSAVO.Tests
             };
             using (Site site = new Site(pages))
             {
-                ProgressForm progress = null;
                 MainForm form = null;
                 Ui.Run(() =>
                 {
@@ -58,7 +57,6 @@ namespace TELSAVO.Tests
                     form.bCheckCss = true;
                     form.eDocumentType = eTypeDocument.DocumentAutoDetect;
                     Ui.RunCheck(form, eCheckType.CheckTypeURI);
-                    progress = null;
                 });
 
                 string project = Path.Combine(folder, "site");
@@ -76,6 +74,112 @@ namespace TELSAVO.Tests
                 Assert.Equal("3", IniControl.getIni(saved, "Project", "CheckPage"));
                 Assert.Equal("True", IniControl.getIni(saved, "Project", "CheckCss"));
             }
+        }
+
+        /// <summary>A folder to check: a page with an undefined element and a stylesheet with two errors, and a subfolder.</summary>
+        static string SourceFolder()
+        {
+            string source = Path.Combine(Path.GetTempPath(), "telsavo-source-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(source, "sub"));
+            File.WriteAllText(Path.Combine(source, "a.html"), Html401 + "<html><head><title>a</title><link rel=\"stylesheet\" href=\"style.css\"></head>\n<body>\n<p><foo>x</foo></p>\n</body></html>\n");
+            File.WriteAllText(Path.Combine(source, "style.css"), "p {\n  colr: red;\n  color: 12px;\n}\n");
+            File.WriteAllText(Path.Combine(source, "a.html.err"), "left from an earlier run");
+            File.WriteAllText(Path.Combine(source, "sub", "b.html"), Html401 + "<html><head><title>b</title></head><body><p>b</p></body></html>\n");
+            return source;
+        }
+
+        static MainForm FileCheck(string project, string path, bool folder, bool recursive, bool html, bool css)
+        {
+            MainForm form = null;
+            Ui.Run(() =>
+            {
+                form = Ui.NewMainForm();
+                form.strProjectName = project;
+                form.strCheckURI = path;
+                form.bCheckFolder = folder;
+                form.bCheckRecursive = recursive;
+                form.bCheckHtml = html;
+                form.bCheckCss = css;
+                form.eDocumentType = eTypeDocument.DocumentAutoDetect;
+                Ui.RunCheck(form, eCheckType.CheckTypeFile);
+            });
+            return form;
+        }
+
+        [Fact]
+        public void FileCheckChecksAFileOrAFolderWithOrWithoutItsSubfolders()
+        {
+            Ui.NewProjectFolder();
+            string source = SourceFolder();
+
+            MainForm file = FileCheck("file", Path.Combine(source, "a.html"), false, true, true, false);
+            Assert.Equal(new[] { "file\\a.html(27/30)" }, TreeTexts(file.trRoot));
+
+            MainForm flat = FileCheck("flat", source, true, false, false, true);
+            Assert.Equal(new[] { "flat\\a.html(14/20)" }, TreeTexts(flat.trRoot));
+
+            MainForm deep = FileCheck("deep", source, true, true, true, false);
+            Assert.Equal(new[] { "deep\\sub", "deep\\sub\\b.html(30/30)", "deep\\a.html(27/30)" }, TreeTexts(deep.trRoot));
+        }
+
+        [Fact]
+        public void DirectInputIsCheckedAsHtmlFromItsDialog()
+        {
+            string folder = Ui.NewProjectFolder();
+            MainForm form = null;
+            Ui.Run(() =>
+            {
+                form = Ui.NewMainForm();
+                Ui.WhenShown<DirectCheckForm>(dialog =>
+                {
+                    Ui.Field<TextBox>(dialog, "c1TextProjectName").Text = "direct";
+                    Ui.Field<TextBox>(dialog, "c1TextSource").Text = "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Strict//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-strict.dtd\">\n"
+                        + "<html xmlns=\"http://www.w3.org/1999/xhtml\"><head><title>d</title></head><body><p><foo>x</foo></p></body></html>";
+                    Ui.Click(dialog, "c1ButtonStartCheck");
+                });
+                Ui.Call(form, "ribbonButtonCheckDirect_Click", null, EventArgs.Empty);
+            });
+
+            Assert.Equal(new[] { "direct\\DirechCheck.html(27/30)" }, TreeTexts(form.trRoot));
+            Assert.Equal("평가점수 : < HTML = 27/30>", Ui.Field<C1.Win.C1Ribbon.RibbonButton>(form, "statusLabel").Text);
+            Assert.Equal("True", IniControl.getIni(Path.Combine(folder, "direct.telsavo"), "Project", "CheckHtml"));
+            Assert.Equal("False", IniControl.getIni(Path.Combine(folder, "direct.telsavo"), "Project", "CheckCss"));
+        }
+
+        [Fact]
+        public void ResultViewShowsTheSourceAndErrorsOfAFileAndLeadsToTheErrorLine()
+        {
+            Ui.NewProjectFolder();
+            MainForm form = FileCheck("view", SourceFolder(), true, false, true, true);
+            Ui.Run(() =>
+            {
+                Assert.Equal("평가점수 : < HTML = 27/30 CSS = 14/20>", Ui.Field<C1.Win.C1Ribbon.RibbonButton>(form, "statusLabel").Text);
+                TreeView tree = Ui.Field<TreeView>(form, "treeViewSource");
+                TreeNode page = form.trRoot.Nodes[0];
+                tree.SelectedNode = page;
+                Ui.Call(form, "treeViewSource_NodeMouseDoubleClick", tree, new TreeNodeMouseClickEventArgs(page, MouseButtons.Left, 2, 0, 0));
+
+                LineRichTextBox source = Ui.Field<LineRichTextBox>(form, "lineRichTextBoxSource");
+                Assert.StartsWith("<!DOCTYPE HTML", source.Text);
+                Assert.Equal(5, source.Text.Split('\n').Length);
+
+                C1FlexGrid grid = Ui.Field<C1FlexGrid>(form, "c1FlexGrid1");
+                Assert.Equal(new[] { "a.html", "style.css", "style.css" }, GridColumn(grid, "FileName"));
+                Assert.Equal(new[] { "4", "2", "3" }, GridColumn(grid, "Row"));
+                Assert.Equal(new[] { "76", "error.noexistence-at-all", "error.value" }, GridColumn(grid, "RuleNum"));
+                Assert.Equal(new[] { "위험(-3)", "위험(-3)", "위험(-3)" }, GridColumn(grid, "Jumsu"));
+
+                Ui.SelectRow(grid, 1);
+                Ui.Call(form, "c1FlexGrid1_MouseDoubleClick", grid, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                RichTextBox text = (RichTextBox)source.Controls[0];
+                Assert.Equal(3, text.GetLineFromCharIndex(text.SelectionStart));
+
+                Ui.SelectRow(grid, 3);
+                Ui.Call(form, "c1FlexGrid1_MouseDoubleClick", grid, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal("style.css", Ui.Field<C1.Win.C1Command.C1DockingTab>(form, "c1DockingTab1").SelectedTab.Text);
+                Assert.Equal(2, text.GetLineFromCharIndex(text.SelectionStart));
+                Assert.StartsWith("p {", source.Text);
+            });
         }
     }
 }

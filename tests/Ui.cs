@@ -109,6 +109,57 @@ namespace TELSAVO.Tests
             return texts;
         }
 
+        /// <summary>Answers the next dialog of type T once it shows, as the user would.</summary>
+        public static void WhenShown<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+                {
+                    if (form is T && form.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer((T)form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Types a file name into the next open-file dialog and opens it.</summary>
+        public static void WhenFileDialogShown(string fileName)
+        {
+            WhenShown<Form>(dialog =>
+            {
+                foreach (Control control in All(dialog))
+                    if (control is ComboBox && control.Visible && control.Enabled && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                        control.Text = fileName;
+                foreach (Control control in All(dialog))
+                    if (control is Button && control.Text.Replace("&", "") == "Open")
+                        ((Button)control).PerformClick();
+            });
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                    yield return grandChild;
+            }
+        }
+
+        /// <summary>Selects a data row of a grid, as a click on it does.</summary>
+        public static void SelectRow(C1.Win.C1FlexGrid.C1FlexGrid grid, int row)
+        {
+            DataGridView view = (DataGridView)grid.Controls[0];
+            view.CurrentCell = view.Rows[row - 1].Cells[0];
+        }
+
         static IEnumerable<Form> Cast(this FormCollection forms)
         {
             foreach (Form form in forms) yield return form;
@@ -126,12 +177,12 @@ namespace TELSAVO.Tests
             return folder;
         }
 
-        /// <summary>A main window with its handle, without the start-up notices of its Load.</summary>
+        /// <summary>The main window, shown past its beta notice.</summary>
         public static MainForm NewMainForm()
         {
             MainForm form = new MainForm();
-            form.CreateControl();
-            IntPtr handle = form.Handle;
+            WhenShown<BetaPopupForm>(beta => Click(beta, "c1ButtonOK"));
+            form.Show();
             return form;
         }
 
