@@ -181,5 +181,113 @@ namespace TELSAVO.Tests
                 Assert.StartsWith("p {", source.Text);
             });
         }
+
+        [Fact]
+        public void ProjectsAreSavedListedOpenedAndDeleted()
+        {
+            string folder = Ui.NewProjectFolder();
+            MainForm form = FileCheck("saved", Path.Combine(SourceFolder(), "a.html"), false, true, true, false);
+            Ui.Run(() =>
+            {
+                Ui.Call(form, "SaveProject", Path.Combine(folder, "copy.telsavo"));
+                Assert.Equal("saved", IniControl.getIni(Path.Combine(folder, "copy.telsavo"), "Project", "ProjectName"));
+
+                MainForm other = Ui.NewMainForm();
+                Ui.WhenShown<ProjectLoadForm>(dialog =>
+                {
+                    C1FlexGrid list = Ui.Field<C1FlexGrid>(dialog, "c1FlexGrid1");
+                    Assert.Equal(new[] { "saved", "saved" }, GridColumn(list, "projectname"));
+                    Assert.Equal(new[] { "Y", "Y" }, GridColumn(list, "checkhtml"));
+                    Assert.Equal(new[] { "N", "N" }, GridColumn(list, "checkcss"));
+                    Assert.Equal(new[] { "1", "1" }, GridColumn(list, "checkpage"));
+                    Ui.SelectRow(list, 2);
+                    Ui.Click(dialog, "c1ButtonOpen");
+                });
+                Ui.Call(other, "ribbonButtonOpenProject_Click", null, EventArgs.Empty);
+                Assert.Equal("saved", other.strProjectName);
+                Assert.True(other.bCheckHtml);
+                Assert.False(other.bCheckCss);
+                Assert.Equal(new[] { "saved\\a.html(27/30)" }, TreeTexts(other.trRoot));
+
+                ProjectLoadForm load = new ProjectLoadForm();
+                load.Show();
+                C1FlexGrid grid = Ui.Field<C1FlexGrid>(load, "c1FlexGrid1");
+                Ui.SelectRow(grid, 1);
+                Ui.Click(load, "c1ButtonDeleteProject");
+                Assert.False(Directory.Exists(Path.Combine(folder, "saved")));
+                Assert.Equal(1, Directory.GetFiles(folder, "*.telsavo").Length);
+                Assert.Equal(new[] { "saved" }, GridColumn(grid, "projectname"));
+                load.Close();
+            });
+        }
+
+        [Fact]
+        public void SettingsAreSavedLoadedAndReset()
+        {
+            string folder = Ui.NewProjectFolder();
+            Ui.Run(() =>
+            {
+                ConfigForm dialog = new ConfigForm();
+                dialog.Show();
+                Assert.Equal(folder, Ui.Field<TextBox>(dialog, "c1TextProjectFolder").Text);
+                Ui.Field<TextBox>(dialog, "c1TextProjectFolder").Text = folder + "/chosen";
+                Ui.Field<CheckBox>(dialog, "checkBoxCheckLink").Checked = false;
+                Ui.Field<NumericUpDown>(dialog, "numericMaxDepth").Value = 2;
+                Ui.Field<NumericUpDown>(dialog, "numericMaxPages").Value = 7;
+                Ui.Field<NumericUpDown>(dialog, "numericDownloadTTL").Value = 9;
+                Ui.Click(dialog, "c1ButtonOK");
+
+                ConfigInfo restarted = ConfigInfo.Load();
+                Assert.Equal(folder + "/chosen", restarted.ProjectFolder);
+                Assert.False(restarted.CheckLink);
+                Assert.Equal(new[] { 2, 7, 9 }, new[] { restarted.MaxDepth, restarted.MaxPages, restarted.DownloadTTL });
+
+                dialog = new ConfigForm();
+                dialog.Show();
+                Ui.Click(dialog, "c1ButtonDefault");
+                Assert.Equal("C:\\TELSAVOProject", Ui.Field<TextBox>(dialog, "c1TextProjectFolder").Text);
+                Ui.Click(dialog, "c1ButtonCancel");
+                Assert.Equal(7, ConfigInfo.Instance.MaxPages);
+
+                dialog = new ConfigForm();
+                dialog.Show();
+                Ui.Click(dialog, "c1ButtonDefault");
+                Ui.Click(dialog, "c1ButtonOK");
+                Assert.Equal(100, ConfigInfo.Load().MaxPages);
+                Assert.True(ConfigInfo.Instance.CheckLink);
+            });
+        }
+
+        [Fact]
+        public void IncludedAndExcludedPagesTypedOrFromExcelChooseTheLinksFollowed()
+        {
+            Ui.NewProjectFolder();
+            string excel = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "tests", "data", "pages.xlsx");
+            Ui.Run(() =>
+            {
+                URICheckForm uri = new URICheckForm();
+                uri.Show();
+                Ui.WhenShown<PageSettingForm>(pages =>
+                {
+                    Ui.WhenFileDialogShown(Path.GetFullPath(excel));
+                    Ui.Click(pages, "c1ButtonImportExcel");
+                    Ui.Field<TextBox>(pages, "c1TextIncludePage").Text = "127.0.0.1/typed";
+                    Ui.Click(pages, "c1ButtonIncludeAdd");
+                    Ui.Field<TextBox>(pages, "c1TextExcludePage").Text = "http://127.0.0.1/keep/not";
+                    Ui.Click(pages, "c1ButtonExcludeAdd");
+                    Ui.Click(pages, "c1ButtonStartCheck");
+                });
+                Ui.Call(uri, "c1ButtonPageSetting_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "http://127.0.0.1/keep", "http://127.0.0.1/also", "http://127.0.0.1/typed" }, uri.arrIncludeURI.Cast<string>());
+                Assert.Equal(new[] { "http://127.0.0.1/keep/not" }, uri.arrExcludeURI.Cast<string>());
+
+                MainForm form = Ui.NewMainForm();
+                form.strCheckURI = "http://127.0.0.1/";
+                form.arrIncludeURI.AddRange(uri.arrIncludeURI);
+                form.arrExcludeURI.AddRange(uri.arrExcludeURI);
+                string[] links = form.ResultParse("http://127.0.0.1/keep/a.html\nhttp://127.0.0.1/keep/not/b.html\nhttp://127.0.0.1/other.html\nhttp://127.0.0.1/typed.html", "\n");
+                Assert.Equal(new[] { "http://127.0.0.1/keep/a.html", "http://127.0.0.1/typed.html" }, links);
+            });
+        }
     }
 }

@@ -110,14 +110,14 @@ namespace TELSAVO.Tests
         }
 
         /// <summary>Answers the next dialog of type T once it shows, as the user would.</summary>
-        public static void WhenShown<T>(Action<T> answer) where T : Form
+        public static void WhenShown<T>(Action<T> answer, string typeName = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
                 {
-                    if (form is T && form.Visible)
+                    if (form is T && form.Visible && (typeName == null || form.GetType().Name == typeName))
                     {
                         timer.Stop();
                         timer.Dispose();
@@ -140,7 +140,7 @@ namespace TELSAVO.Tests
                 foreach (Control control in All(dialog))
                     if (control is Button && control.Text.Replace("&", "") == "Open")
                         ((Button)control).PerformClick();
-            });
+            }, "DialogForm");
         }
 
         static IEnumerable<Control> All(Control parent)
