@@ -280,6 +280,7 @@ namespace TELSAVO.Tests
                 Ui.Call(uri, "c1ButtonPageSetting_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "http://127.0.0.1/keep", "http://127.0.0.1/also", "http://127.0.0.1/typed" }, uri.arrIncludeURI.Cast<string>());
                 Assert.Equal(new[] { "http://127.0.0.1/keep/not" }, uri.arrExcludeURI.Cast<string>());
+                uri.Close();
 
                 MainForm form = Ui.NewMainForm();
                 form.strCheckURI = "http://127.0.0.1/";

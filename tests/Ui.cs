@@ -117,7 +117,7 @@ namespace TELSAVO.Tests
             {
                 foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
                 {
-                    if (form is T && form.Visible && (typeName == null || form.GetType().Name == typeName))
+                    if (form is T && form.Visible && form.Modal && (typeName == null || form.GetType().Name == typeName))
                     {
                         timer.Stop();
                         timer.Dispose();
