@@ -18,6 +18,7 @@ namespace TELSAVO
             textBox.Dock = DockStyle.Fill;
             textBox.WordWrap = false;
             textBox.HideSelection = false;
+            textBox.DetectUrls = false;
             textBox.Font = new Font(FontFamily.GenericMonospace, 9F);
             textBox.VScroll += delegate { lineNumbers.Invalidate(); };
             textBox.TextChanged += delegate { lineNumbers.Invalidate(); };
@@ -52,6 +53,8 @@ namespace TELSAVO
         {
             textBox.AppendText(hasLines ? "\n" + line : line);
             hasLines = true;
+            // Appending moves the caret to the end; the view stays at the start of the text.
+            textBox.Select(0, 0);
         }
 
         /// <summary>Puts the caret at that line (from 1) and column, clamped to the text, and scrolls to it.</summary>

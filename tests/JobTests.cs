@@ -112,7 +112,19 @@ namespace TELSAVO.Tests
             Ui.NewProjectFolder();
             string source = SourceFolder();
 
-            MainForm file = FileCheck("file", Path.Combine(source, "a.html"), false, true, true, false);
+            MainForm file = null;
+            Ui.Run(() =>
+            {
+                file = Ui.NewMainForm();
+                Ui.WhenShown<FileCheckForm>(dialog =>
+                {
+                    Ui.Field<TextBox>(dialog, "c1TextProjectName").Text = "file";
+                    Ui.Field<TextBox>(dialog, "c1TextURI").Text = Path.Combine(source, "a.html");
+                    Ui.Field<RadioButton>(dialog, "radioButtonHtmlCheck").Checked = true;
+                    Ui.Click(dialog, "c1ButtonStartCheck");
+                });
+                Ui.Call(file, "ribbonButtonCheckFile_Click", null, EventArgs.Empty);
+            });
             Assert.Equal(new[] { "file\\a.html(27/30)" }, TreeTexts(file.trRoot));
 
             MainForm flat = FileCheck("flat", source, true, false, false, true);
