@@ -48,6 +48,9 @@ namespace TELSAVO.Tests
             using (Site site = new Site(pages))
             {
                 MainForm form = null;
+                List<Dictionary<string, object>> progress = null, limited = null;
+                List<string> tree = null;
+                int checkedPages = 0;
                 Ui.Run(() =>
                 {
                     form = Ui.NewMainForm();
@@ -56,8 +59,20 @@ namespace TELSAVO.Tests
                     form.bCheckHtml = true;
                     form.bCheckCss = true;
                     form.eDocumentType = eTypeDocument.DocumentAutoDetect;
-                    Ui.RunCheck(form, eCheckType.CheckTypeURI);
+                    progress = Ui.RunCheck(form, eCheckType.CheckTypeURI);
+                    tree = TreeTexts(form.trRoot);
+                    checkedPages = form.nCheckPages;
+
+                    ConfigInfo.Instance.MaxPages = 2;
+                    form.strProjectName = "limited";
+                    form.bCheckCss = false;
+                    limited = Ui.RunCheck(form, eCheckType.CheckTypeURI);
                 });
+                Assert.Equal(new[] { site.Root + "index.html", site.Root + "a.html", site.Root + "sub/b.html" }, progress.Select(row => row["uri"]));
+                Assert.Equal(new[] { "1", "2", "2" }, progress.Select(row => row["depth"]));
+                Assert.Equal(new[] { "다운완료", "다운완료", "다운완료" }, progress.Select(row => row["download"]));
+                Assert.Equal(new[] { "평가완료", "평가완료", "평가완료" }, progress.Select(row => row["validatecss"]));
+                Assert.Equal(new[] { site.Root + "index.html", site.Root + "a.html" }, limited.Select(row => row["uri"]));
 
                 string project = Path.Combine(folder, "site");
                 Assert.True(File.Exists(Path.Combine(project, "index.html.err")));
@@ -65,9 +80,8 @@ namespace TELSAVO.Tests
                 Assert.True(File.Exists(Path.Combine(project, "style.css")));
                 Assert.Contains("FileName=style.css", File.ReadAllText(Path.Combine(project, "index.html.errcss")));
 
-                List<string> tree = TreeTexts(form.trRoot);
                 Assert.Equal(new[] { "site\\sub", "site\\sub\\b.html(30/30)(20/20)", "site\\a.html(30/30)(20/20)", "site\\index.html(27/30)(14/20)" }, tree);
-                Assert.Equal(3, form.nCheckPages);
+                Assert.Equal(3, checkedPages);
 
                 string saved = Path.Combine(folder, "site.telsavo");
                 Assert.Equal(site.Root + "index.html", IniControl.getIni(saved, "Project", "ValidateURL"));

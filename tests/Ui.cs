@@ -186,15 +186,27 @@ namespace TELSAVO.Tests
             return form;
         }
 
-        /// <summary>Runs a check as the ribbon handlers do once their dialog is confirmed.</summary>
-        public static void RunCheck(MainForm form, eCheckType type)
+        /// <summary>
+        /// Runs a check as the ribbon handlers do once their dialog is confirmed; returns the rows
+        /// the progress window showed (it is closed at the end), column name to value.
+        /// </summary>
+        public static List<Dictionary<string, object>> RunCheck(MainForm form, eCheckType type)
         {
             ConfigInfo info = ConfigInfo.Instance;
             ProgressForm progress = new ProgressForm();
             progress.SetProjectInfo(type, form.strProjectName, form.strCheckURI, info.CheckLink, info.MaxDepth, info.MaxPages);
             SetField(form, "formProgress", progress);
+            List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
+            DataGridView view = (DataGridView)Field<C1.Win.C1FlexGrid.C1FlexGrid>(progress, "c1FlexGrid1").Controls[0];
+            view.CellValueChanged += (sender, e) =>
+            {
+                while (rows.Count <= e.RowIndex)
+                    rows.Add(new Dictionary<string, object>());
+                rows[e.RowIndex][view.Columns[e.ColumnIndex].Name] = view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            };
             form.currentCheckType = type;
             form.ThreadProcHtml(form);
+            return rows;
         }
     }
 
