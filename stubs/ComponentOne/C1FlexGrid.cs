@@ -203,9 +203,7 @@ namespace C1.Win.C1FlexGrid
 
         public event OwnerDrawCellEventHandler OwnerDrawCell;
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RowCollection Rows { get; }
-        [Browsable(false)]
         public ColumnCollection Cols { get; }
         public CellStyleCollection Styles { get; } = new CellStyleCollection();
         public DrawModeEnum DrawMode { get; set; }

@@ -79,15 +79,15 @@ static class Program
     sealed class WebClientWithTimeout : WebClient
     {
         private readonly int timeout;
-        private WebRequest request;
 
         public WebClientWithTimeout(int timeout) { this.timeout = timeout; }
 
-        public Uri ResponseUri { get { return request == null ? null : request.RequestUri; } }
+        /// <summary>The page's address after any redirection, which its links are relative to.</summary>
+        public Uri ResponseUri { get; private set; }
 
         protected override WebRequest GetWebRequest(Uri address)
         {
-            request = base.GetWebRequest(address);
+            WebRequest request = base.GetWebRequest(address);
             request.Timeout = timeout;
             return request;
         }
@@ -95,7 +95,7 @@ static class Program
         protected override WebResponse GetWebResponse(WebRequest request)
         {
             WebResponse response = base.GetWebResponse(request);
-            this.request = request;
+            ResponseUri = response.ResponseUri;
             return response;
         }
     }
