@@ -251,6 +251,21 @@ namespace TELSAVO.Tests
         public void SettingsAreSavedLoadedAndReset()
         {
             string folder = Ui.NewProjectFolder();
+            // The program's own settings beside it are put back afterwards.
+            string settings = AppDomain.CurrentDomain.BaseDirectory + "Configuration.xml";
+            byte[] kept = File.ReadAllBytes(settings);
+            try
+            {
+                SettingsDialogStoresAndResets(folder);
+            }
+            finally
+            {
+                File.WriteAllBytes(settings, kept);
+            }
+        }
+
+        static void SettingsDialogStoresAndResets(string folder)
+        {
             Ui.Run(() =>
             {
                 ConfigForm dialog = new ConfigForm();
