@@ -58,10 +58,17 @@ namespace TELSAVO.Tests
         {
             List<string> texts = new List<string>();
             foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
-                foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-                    if (field.FieldType == typeof(string) && field.GetValue(form) is string text && text.Length > 0)
-                        texts.Add(form.GetType().Name + ": " + text);
+                foreach (string text in StringFields(form))
+                    texts.Add(form.GetType().Name + ": " + text);
             return texts;
+        }
+
+        /// <summary>The non-empty texts a form holds in its private string fields (a message box's message).</summary>
+        static IEnumerable<string> StringFields(Form form)
+        {
+            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (field.FieldType == typeof(string) && field.GetValue(form) is string text && text.Length > 0)
+                    yield return text;
         }
 
         public static T Field<T>(object owner, string name)
@@ -98,8 +105,8 @@ namespace TELSAVO.Tests
                 {
                     if (form.GetType().Name != "MessageBoxForm")
                         continue;
-                    foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-                        if (field.FieldType == typeof(string) && field.GetValue(form) is string text && text.Length > 0 && text != form.Text)
+                    foreach (string text in StringFields(form))
+                        if (text != form.Text)
                             texts.Add(text);
                     form.Close();
                 }
