@@ -2,6 +2,7 @@
 // typed, found by text, and closed by a middle click when CanCloseTabs is on.
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace C1.Win.C1Command
@@ -54,6 +55,20 @@ namespace C1.Win.C1Command
             {
                 if (value < base.TabPages.Count)
                     base.SelectedIndex = value;
+            }
+        }
+
+        /// <summary>
+        /// The pages' area below the headers, at least one pixel high: the strip leaves it none,
+        /// and Mono leaves a page asked for a height of 0 where it was made, over the headers.
+        /// </summary>
+        public override Rectangle DisplayRectangle
+        {
+            get
+            {
+                Rectangle area = base.DisplayRectangle;
+                area.Height = Math.Max(area.Height, 1);
+                return area;
             }
         }
 
