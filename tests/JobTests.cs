@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -330,6 +333,131 @@ namespace TELSAVO.Tests
                 string[] links = form.ResultParse("http://127.0.0.1/keep/a.html\nhttp://127.0.0.1/keep/not/b.html\nhttp://127.0.0.1/other.html\nhttp://127.0.0.1/typed.html", "\n");
                 Assert.Equal(new[] { "http://127.0.0.1/keep/a.html", "http://127.0.0.1/typed.html" }, links);
             });
+        }
+
+        [Fact]
+        public void StartChecksJavaThroughCmdRunsTheInstallerWhenItSaysNoThenShowsTheBetaNotice()
+        {
+            // The program starts cmd from PATH and the installer from the working folder: here a
+            // folder with a java that answers as told and an installer that leaves a mark.
+            string tools = Path.Combine(Path.GetTempPath(), "telsavo-start-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tools);
+            string java = Path.Combine(tools, "java"), mark = Path.Combine(tools, "installed");
+            File.WriteAllText(java, "#!/bin/sh\necho 'openjdk version \"17.0.21\" 2026-10-20' >&2\n");
+            File.WriteAllText(Path.Combine(tools, "jre-6u27-windows-i586-iftw.exe"), "#!/bin/sh\ntouch installed\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + tools + "/java " + tools + "/jre-6u27-windows-i586-iftw.exe").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH"), folder = Environment.CurrentDirectory;
+            Environment.SetEnvironmentVariable("PATH", tools + ":" + AppDomain.CurrentDomain.BaseDirectory + ":" + path);
+            Environment.CurrentDirectory = tools;
+            try
+            {
+                MainForm form = null;
+                bool installedBeforeNotice = false;
+                List<string> messages = null;
+                Ui.Run(() => messages = Ui.AnswerMessageBoxes(() =>
+                {
+                    form = new MainForm();
+                    Ui.WhenShown<BetaPopupForm>(beta =>
+                    {
+                        installedBeforeNotice = File.Exists(mark);
+                        Ui.Click(beta, "c1ButtonOK");
+                    });
+                    form.Show();
+                }));
+                Assert.Empty(messages);
+                Assert.True(installedBeforeNotice);
+                Assert.Equal("유형", Ui.Field<C1FlexGrid>(form, "c1FlexGrid1").Cols[0].Caption);
+
+                File.WriteAllText(java, "#!/bin/sh\necho 'java version \"1.6.0_27\"' >&2\n");
+                Assert.True(form.IsJavaRunable());
+                File.WriteAllText(java, "#!/bin/sh\necho 'java version \"1.5.0_22\"' >&2\n");
+                Assert.False(form.IsJavaRunable());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.CurrentDirectory = folder;
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheProgramsNameAndVersion()
+        {
+            Ui.NewProjectFolder();
+            string name = null, version = null;
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.NewMainForm();
+                Ui.WhenShown<AboutForm>(about =>
+                {
+                    name = Ui.Field<Label>(about, "labelName").Text;
+                    version = Ui.Field<Label>(about, "labelVersion").Text;
+                    Ui.Click(about, "c1ButtonOK");
+                });
+                Ui.Call(form, "ribbonButtonAbout_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal("웹표준 진단도구", name);
+            Assert.Equal("버전 1.0.0.0", version);
+        }
+
+        [Fact]
+        public void StopEndsARunningUriCheckAndItsLinkExtractor()
+        {
+            Ui.NewProjectFolder();
+            ConfigInfo.Instance.DownloadTTL = 60;
+            // A page that never answers: the link extractor waits on it.
+            TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
+            slow.Start();
+            MainForm form = null;
+            System.Diagnostics.Process extractor = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    form = Ui.NewMainForm();
+                    MainForm.ActiveProcess = null;
+                    Ui.WhenShown<URICheckForm>(dialog =>
+                    {
+                        Ui.Field<TextBox>(dialog, "c1TextProjectName").Text = "stopped";
+                        Ui.Field<TextBox>(dialog, "c1TextURI").Text = "http://127.0.0.1:" + ((IPEndPoint)slow.LocalEndpoint).Port + "/";
+                        Ui.Click(dialog, "c1ButtonStartCheck");
+                    });
+                    Ui.WhenShown<ProgressForm>(progress =>
+                    {
+                        while (MainForm.ActiveProcess == null)
+                            Application.DoEvents();
+                        extractor = MainForm.ActiveProcess;
+                        Ui.Click(progress, "c1Button1");
+                    });
+                    // The stopped thread tells of its end in message boxes.
+                    Ui.AnswerMessageBoxes(() =>
+                    {
+                        Ui.Call(form, "ribbonButtonCheckURI_Click", null, EventArgs.Empty);
+                        for (DateTime end = DateTime.Now.AddSeconds(30); form.trRunner.IsAlive && DateTime.Now < end; Thread.Sleep(50))
+                            Application.DoEvents();
+                    });
+                });
+            }
+            finally
+            {
+                slow.Stop();
+            }
+            Assert.False(form.trRunner.IsAlive);
+            Assert.EndsWith("DyLinkTest.exe", extractor.StartInfo.FileName);
+            Assert.True(extractor.HasExited);
+        }
+
+        [Fact]
+        public void ExitClosesTheMainWindow()
+        {
+            Ui.NewProjectFolder();
+            MainForm form = null;
+            Ui.Run(() =>
+            {
+                form = Ui.NewMainForm();
+                Ui.Call(form, "ribbonButtonExit_Click", null, EventArgs.Empty);
+            });
+            Assert.True(form.IsDisposed);
         }
     }
 }
