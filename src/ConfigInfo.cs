@@ -102,6 +102,25 @@ namespace TELSAVO
             downloadTTL = 20;
         }
 
+        /// <summary>
+        /// Whether a path joined with "\", as the program joins them, lies inside the folder and
+        /// is not the folder itself: a name with "..", a rooted path or an empty name leads out.
+        /// </summary>
+        public static bool IsInsideFolder(string path, string folder)
+        {
+            try
+            {
+                char sep = System.IO.Path.DirectorySeparatorChar;
+                string full = System.IO.Path.GetFullPath(path.Replace('\\', sep));
+                string root = System.IO.Path.GetFullPath(folder.Replace('\\', sep)).TrimEnd(sep) + sep;
+                return full.TrimEnd(sep).StartsWith(root, StringComparison.Ordinal);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public static ConfigInfo Instance
         {
             get
@@ -109,9 +128,11 @@ namespace TELSAVO
                 if (instance == null)
                 {
                     // Save writes the static instance, so it must run after this assignment; on
-                    // first access it also creates the file with defaults when none was there.
+                    // first access it creates the file with defaults when none was there, and
+                    // leaves a file that could not be read as it is.
                     instance = Load();
-                    Save();
+                    if (!System.IO.File.Exists(System.AppDomain.CurrentDomain.BaseDirectory + "Configuration.xml"))
+                        Save();
                 }
                 
                 return instance;

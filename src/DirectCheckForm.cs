@@ -25,6 +25,15 @@ namespace TELSAVO
                 return;
             }
 
+            string projectFolder = ConfigInfo.Instance.ProjectFolder;
+            if (!ConfigInfo.IsInsideFolder(projectFolder + "\\" + this.c1TextProjectName.Text, projectFolder))
+            {
+                MessageBox.Show("프로젝트명은 프로젝트 폴더 안의 폴더 이름이어야 합니다");
+                this.c1TextProjectName.Select();
+
+                return;
+            }
+
             if (this.c1TextSource.Text.Length == 0)
             {
                 MessageBox.Show("검사할 소스를 입력해주세요");

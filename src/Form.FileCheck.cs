@@ -59,6 +59,7 @@ namespace TELSAVO
                 {
                     c1TextURI.Text = openfile.FileName;
                 }
+                openfile.Dispose();
     
             }
             else if (this.comboBoxFileFolder.SelectedIndex == 1)
@@ -68,6 +69,7 @@ namespace TELSAVO
                 {
                     c1TextURI.Text = folderdlg.SelectedPath;
                 }
+                folderdlg.Dispose();
             }
         }
 
@@ -102,10 +104,16 @@ namespace TELSAVO
 				return;
 			}
 
-			// The project name is checked only for being non-empty before it becomes a folder
-			// name.
+			// The project name becomes a folder name, which must lie inside the projects folder.
 			string projectFolder = ci.ProjectFolder + "\\" + this.c1TextProjectName.Text;
 
+			if (!ConfigInfo.IsInsideFolder(projectFolder, ci.ProjectFolder))
+			{
+				MessageBox.Show("프로젝트명은 프로젝트 폴더 안의 폴더 이름이어야 합니다");
+				this.c1TextProjectName.Select();
+
+				return;
+			}
 
 			if (Directory.Exists(projectFolder))
 			{
@@ -124,6 +132,7 @@ namespace TELSAVO
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message);
+					return;
 				}
 			}
 

@@ -94,6 +94,8 @@ namespace TELSAVO
 					formProgress = new ProgressForm();
 					formProgress.SetProjectInfo(eCheckType.CheckTypeURI, strProjectName, strCheckURI, info.CheckLink, info.MaxDepth, info.MaxPages);
                     trRunner = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(ThreadProcHtml));
+                    // DownloadSource makes a WebBrowser on this thread, which needs a single-threaded apartment.
+                    trRunner.SetApartmentState(System.Threading.ApartmentState.STA);
                     trRunner.Start(this);
 
 					if( formProgress.ShowDialog(this) == System.Windows.Forms.DialogResult.Cancel )
@@ -223,9 +225,10 @@ namespace TELSAVO
                             dg1 = delegate
                                 {
                                     nRow++;
-                                    CheckHtmlFile = formmain.DownloadSource(formmain.strProjectName, strURI);
                                 };
                             this.Invoke(dg1);
+                            // The download runs on this thread, so the progress window and its stop button stay live.
+                            CheckHtmlFile = formmain.DownloadSource(formmain.strProjectName, strURI);
 
                             if (CheckHtmlFile.Length > 0)
                             {
@@ -256,12 +259,11 @@ namespace TELSAVO
                                 {
                                     if (formmain.cssvalidatorCheck(strURI, CheckHtmlFile))
                                     {
+                                        /// css 다운로드
+                                        formmain.DownloadCss(CheckHtmlFile);
                                         dg3 = delegate
                                             {
                                                 formProgress.SetValidateCss(nRow, true);
-
-                                                /// css 다운로드
-                                                formmain.DownloadCss(CheckHtmlFile);
                                             };
                                     }
                                     else
@@ -304,7 +306,7 @@ namespace TELSAVO
                     }
                     else
                     {
-                        System.IO.File.Copy(formmain.strCheckURI, DstFileName);
+                        System.IO.File.Copy(formmain.strCheckURI, DstFileName, true);
                     }
 
                     /// 복사된 파일등의 수를 list로 설정한다. (for문 루프 조건때문)
@@ -433,7 +435,7 @@ namespace TELSAVO
                         objSourceFileInfo.Extension != ".errcss")
                     {
                         // 파일 복사
-                        objSourceFileInfo.CopyTo(szDestinationFolderPath + "\\" + objSourceFileInfo.Name);
+                        objSourceFileInfo.CopyTo(szDestinationFolderPath + "\\" + objSourceFileInfo.Name, true);
                     }
                 }
 
@@ -982,6 +984,12 @@ namespace TELSAVO
 			{
                 strFileName = ChangeFileExtraChar(strFileName, false);
                 if (strFileName.Length > 252) strFileName = strFileName.Substring(0, 252);
+                /// 주소의 경로(..)가 프로젝트 폴더 밖을 가리키면 받지 않는다.
+                if (!ConfigInfo.IsInsideFolder(strFileName, info.ProjectFolder + @"\" + strProjName))
+                {
+                    MessageBox.Show(strURI + " : 프로젝트 폴더 밖의 경로입니다.");
+                    return "";
+                }
 
 				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(strFileName));
             
@@ -1544,7 +1552,7 @@ namespace TELSAVO
 
                 //인코딩 검사 부분.
                 //charset 태그의 인코딩 값을 알아온다.
-                streamReader = new System.IO.StreamReader(fileStream, currentEncoding);
+                streamReader = new System.IO.StreamReader(fileStream, System.Text.Encoding.Default);
                 currentEncoding = System.Text.Encoding.Default;
 
                 string strAll = streamReader.ReadToEnd();
@@ -1615,18 +1623,20 @@ namespace TELSAVO
         public void MakeResultGrid( string strErrorFile, bool bCss )
         {
             ConfigInfo info = ConfigInfo.Instance;
+            System.IO.FileStream fileStream = null;
+            System.IO.StreamReader streamReader = null;
 			try
 			{
                 string strHtmlFileName = strErrorFile.Replace(info.ProjectFolder+@"\"+ strProjectName+@"\", "");
 				strHtmlFileName = strHtmlFileName.Remove( strHtmlFileName.Length - System.IO.Path.GetExtension( strErrorFile ).Length );
 
-                System.IO.FileStream fileStream = new System.IO.FileStream(strErrorFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                fileStream = new System.IO.FileStream(strErrorFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 if (fileStream == null)
                 {
                     return;
                 }
 
-                System.IO.StreamReader streamReader = new System.IO.StreamReader(fileStream, System.Text.Encoding.Default);
+                streamReader = new System.IO.StreamReader(fileStream, System.Text.Encoding.Default);
 
 				string strReadLine = "";
 
@@ -1656,6 +1666,9 @@ namespace TELSAVO
 			}
 			catch (Exception ex)
 			{
+                if(streamReader!=null)streamReader.Close();
+                if(fileStream!=null)fileStream.Close();
+
 				MessageBox.Show(ex.Message);
 			}
         }
@@ -1687,7 +1700,7 @@ namespace TELSAVO
                 c1FlexGrid1.SetData(newRow.Index, "Content", sReturn[6]);
             }
 
-            if (ValidateError(strErrorLine)) // 파싱
+            if (ValidateError(strErrorLine) && sReturn.Length > 8) // 파싱
             {
                 int nErrCode = int.Parse(sReturn[6].Substring(sReturn[6].IndexOf(".") + 1));
 

@@ -293,7 +293,7 @@ namespace TELSAVO
 			{
 				Row temp = c1FlexGridInclude.Rows[i];
 				string URI = (string)temp["URI"];
-				if(URI.ToLower().CompareTo(dds.ToLower()) == 0)
+				if(URI != null && URI.ToLower().CompareTo(dds.ToLower()) == 0)
 				{
 					MessageBox.Show("이미 입력된 URI입니다.");
 					return;
@@ -370,8 +370,12 @@ namespace TELSAVO
 					arrExcludeURI.Add(URI);
 				}
 			}
-			catch(Exception)
-			{				
+			catch(Exception ex)
+			{
+				// A row that can't be read keeps the dialog open, so the caller keeps its lists.
+				MessageBox.Show(ex.Message);
+				this.DialogResult = DialogResult.None;
+				return;
 			}
 
 			Close();
@@ -421,11 +425,12 @@ namespace TELSAVO
                         // Row 0 is the header row, so this writes the column caption.
                         c1FlexGridInclude.SetData(0, "URI", "URI");
                         c1FlexGridInclude.Cols["URI"].Width = 300;
-                        // Removes every column after the first, working from the end so the
-                        // remaining indexes don't shift. Only column 0 survives.
-                        for (int i = c1FlexGridInclude.Cols.Count - 1; i >= 1; i--)
+                        // Removes every column but the URI column, working from the end so the
+                        // remaining indexes don't shift. Only the URI column survives.
+                        for (int i = c1FlexGridInclude.Cols.Count - 1; i >= 0; i--)
                         {
-                            c1FlexGridInclude.Cols.Remove(i);
+                            if (c1FlexGridInclude.Cols[i].Name != "URI")
+                                c1FlexGridInclude.Cols.Remove(i);
                         }
                         c1FlexGridInclude.Font = _font;
                     }
@@ -439,6 +444,8 @@ namespace TELSAVO
                         c1FlexGridInclude.Cols[0].Name = "URI";
                         c1FlexGridInclude.Cols[0].Caption = "URI";
                         c1FlexGridInclude.Font = _font;
+                        System.IO.Directory.SetCurrentDirectory(oldPath);
+                        dlg.Dispose();
                         return;
                     }
 
@@ -450,6 +457,7 @@ namespace TELSAVO
 
                 System.IO.Directory.SetCurrentDirectory(oldPath);
             }
+            dlg.Dispose();
         }
 	}
 }

@@ -48,6 +48,7 @@ namespace TELSAVO
                 this.labelCheckLink.Show();
                 this.c1FlexGrid1.Hide();
                 MainRefreshTimer.Interval = 300;
+                MainRefreshTimer.Tick -= new EventHandler(MainRefreshTimer_Tick);
                 MainRefreshTimer.Tick += new EventHandler(MainRefreshTimer_Tick);
                 MainRefreshTimer.Start();
             }
@@ -112,8 +113,9 @@ namespace TELSAVO
             {
                 C1.Win.C1FlexGrid.Row row = this.c1FlexGrid1.Rows[nRow];
                 String sdep = (String)row["depth"];
-                // This text is not a number, so the parse is skipped and 0 is returned.
-                if (sdep != "링크추출중")
+                // The refresh timer's "추출중" text is not a number, so the parse is skipped and 0
+                // is returned.
+                if (!sdep.StartsWith("추출중"))
                 {
                     nDepth = int.Parse(sdep);
                     nCurrentExtRow = nRow;

@@ -143,9 +143,13 @@ namespace TELSAVO
             // file delete            
             string strPath2 = c1TextBoxProjectFolder.Text + "\\" + strProjectName + ".telsavo";
             
-            // Deletes recursively. If the folder is missing, this throws and the .telsavo file is
-            // left in place.
-            Directory.Delete(strPath1, true);
+            // A name that is empty or leads out of the listed folder names no project of it.
+            if (!ConfigInfo.IsInsideFolder(strPath1, c1TextBoxProjectFolder.Text))
+                return;
+
+            // Deletes recursively; a missing folder leaves just the .telsavo file to delete.
+            if (Directory.Exists(strPath1))
+                Directory.Delete(strPath1, true);
             File.Delete(strPath2);
         }
 

@@ -83,6 +83,14 @@ namespace TELSAVO
 
             string projectFolder = ci.ProjectFolder + "\\" + this.c1TextProjectName.Text;
 
+            if (!ConfigInfo.IsInsideFolder(projectFolder, ci.ProjectFolder))
+            {
+                MessageBox.Show("프로젝트명은 프로젝트 폴더 안의 폴더 이름이어야 합니다");
+                this.c1TextProjectName.Select();
+
+                return;
+            }
+
             if (Directory.Exists(projectFolder))
             {
                 string msg = "기존에 " + this.c1TextProjectName.Text + " 프로젝트가 존재합니다. 삭제후 진행하시겠습니까?";
@@ -99,6 +107,7 @@ namespace TELSAVO
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return;
                 }
             }
 

@@ -47,11 +47,14 @@ namespace TELSAVO.Tests
                 ["a.html"] = Html401 + "<html><head><title>a</title></head><body><p><a href=\"index.html\">i</a></p></body></html>\n",
                 ["sub/b.html"] = Html401 + "<html><head><title>b</title></head><body><p>b</p></body></html>\n",
                 ["style.css"] = "p {\n  colr: red;\n  color: 12px;\n}\n",
+                ["escaped.html"] = Html401 + "<html><head><title>e</title></head><body><p>e</p></body></html>\n",
             };
             using (Site site = new Site(pages))
             {
                 MainForm form = null;
-                List<Dictionary<string, object>> progress = null, limited = null;
+                List<Dictionary<string, object>> progress = null, limited = null, escaped = null;
+                List<string> messages = null;
+                int depthWhileExtracting = -1;
                 List<string> tree = null;
                 int checkedPages = 0;
                 Ui.Run(() =>
@@ -70,12 +73,31 @@ namespace TELSAVO.Tests
                     form.strProjectName = "limited";
                     form.bCheckCss = false;
                     limited = Ui.RunCheck(form, eCheckType.CheckTypeURI);
+
+                    // An address whose path leads out of the project folder is not written there.
+                    ConfigInfo.Instance.CheckLink = false;
+                    form.strProjectName = "escape";
+                    form.strCheckURI = site.Root + "x/../../escaped.html";
+                    messages = Ui.AnswerMessageBoxes(() => escaped = Ui.RunCheck(form, eCheckType.CheckTypeURI));
+
+                    // The depth cell of the row being extracted holds the refresh timer's text.
+                    ProgressForm extracting = new ProgressForm();
+                    extracting.Show();
+                    extracting.SetLinkURL(site.Root + "index.html", 1);
+                    extracting.SetDepth(1, 0);
+                    Ui.Call(extracting, "timer1_Tick", null, EventArgs.Empty);
+                    depthWhileExtracting = extracting.SetDepth(1, 0);
+                    extracting.Close();
                 });
                 Assert.Equal(new[] { site.Root + "index.html", site.Root + "a.html", site.Root + "sub/b.html" }, progress.Select(row => row["uri"]));
                 Assert.Equal(new[] { "1", "2", "2" }, progress.Select(row => row["depth"]));
                 Assert.Equal(new[] { "다운완료", "다운완료", "다운완료" }, progress.Select(row => row["download"]));
                 Assert.Equal(new[] { "평가완료", "평가완료", "평가완료" }, progress.Select(row => row["validatecss"]));
                 Assert.Equal(new[] { site.Root + "index.html", site.Root + "a.html" }, limited.Select(row => row["uri"]));
+                Assert.Equal("다운실패", escaped[0]["download"]);
+                Assert.Contains(messages, text => text.Contains("프로젝트 폴더 밖의 경로"));
+                Assert.False(File.Exists(Path.Combine(folder, "escaped.html")));
+                Assert.Equal(0, depthWhileExtracting);
 
                 string project = Path.Combine(folder, "site");
                 Assert.True(File.Exists(Path.Combine(project, "index.html.err")));
@@ -142,6 +164,9 @@ namespace TELSAVO.Tests
                 });
                 Ui.Call(file, "ribbonButtonCheckFile_Click", null, EventArgs.Empty);
             });
+            Assert.Equal(new[] { "file\\a.html(27/30)" }, TreeTexts(file.trRoot));
+            // Checked again into the same project, the copy replaces the one there.
+            Ui.Run(() => Assert.Empty(Ui.AnswerMessageBoxes(() => Ui.RunCheck(file, eCheckType.CheckTypeFile))));
             Assert.Equal(new[] { "file\\a.html(27/30)" }, TreeTexts(file.trRoot));
 
             MainForm flat = FileCheck("flat", source, true, false, false, true);
@@ -246,6 +271,15 @@ namespace TELSAVO.Tests
                 Assert.False(Directory.Exists(Path.Combine(folder, "saved")));
                 Assert.Equal(1, Directory.GetFiles(folder, "*.telsavo").Length);
                 Assert.Equal(new[] { "saved" }, GridColumn(grid, "projectname"));
+
+                // A project whose folder is gone, and a file without a project name.
+                File.WriteAllText(Path.Combine(folder, "gone.telsavo"), "[Project]\nProjectName=gone\n");
+                File.WriteAllText(Path.Combine(folder, "unnamed.telsavo"), "[Project]\nValidateURL=x\n");
+                Ui.Call(load, "GetProjectInfo");
+                Ui.Click(load, "c1ButtonClearProject");
+                Assert.True(Directory.Exists(folder));
+                // The copy names the deleted project "saved", whose own file is gone already.
+                Assert.Equal(new[] { "copy.telsavo", "unnamed.telsavo" }, Directory.GetFiles(folder, "*.telsavo").Select(Path.GetFileName).OrderBy(name => name));
                 load.Close();
             });
         }
@@ -306,6 +340,7 @@ namespace TELSAVO.Tests
         public void IncludedAndExcludedPagesTypedOrFromExcelChooseTheLinksFollowed()
         {
             Ui.NewProjectFolder();
+            // Its URI column comes after a memo column, and one of its rows has no URI.
             string excel = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "tests", "data", "pages.xlsx");
             Ui.Run(() =>
             {
@@ -400,51 +435,81 @@ namespace TELSAVO.Tests
             Assert.Equal("버전 1.0.0.0", version);
         }
 
+        /// <summary>
+        /// Starts a URI check from its dialog and presses 평가 중지 once busy answers true, then
+        /// sets pressed; returns the main window once the check thread has ended.
+        /// </summary>
+        static MainForm StopUriCheck(string project, string uri, Func<bool> busy, ManualResetEvent pressed)
+        {
+            MainForm form = null;
+            Ui.Run(() =>
+            {
+                form = Ui.NewMainForm();
+                MainForm.ActiveProcess = null;
+                Ui.WhenShown<URICheckForm>(dialog =>
+                {
+                    Ui.Field<TextBox>(dialog, "c1TextProjectName").Text = project;
+                    Ui.Field<TextBox>(dialog, "c1TextURI").Text = uri;
+                    Ui.Click(dialog, "c1ButtonStartCheck");
+                });
+                Ui.WhenShown<ProgressForm>(progress =>
+                {
+                    while (!busy())
+                        Application.DoEvents();
+                    Ui.Click(progress, "c1Button1");
+                    pressed.Set();
+                });
+                // The stopped thread tells of its end in message boxes.
+                Ui.AnswerMessageBoxes(() =>
+                {
+                    Ui.Call(form, "ribbonButtonCheckURI_Click", null, EventArgs.Empty);
+                    for (DateTime end = DateTime.Now.AddSeconds(30); form.trRunner.IsAlive && DateTime.Now < end; Thread.Sleep(50))
+                        Application.DoEvents();
+                });
+            });
+            return form;
+        }
+
         [Fact]
         public void StopEndsARunningUriCheckAndItsLinkExtractor()
         {
             Ui.NewProjectFolder();
             ConfigInfo.Instance.DownloadTTL = 60;
-            // A page that never answers: the link extractor waits on it.
-            TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
+            // Pages that never answer: the link extractor waits on the first, the page download on the second.
+            TcpListener slow = new TcpListener(IPAddress.Loopback, 0), held = new TcpListener(IPAddress.Loopback, 0);
             slow.Start();
-            MainForm form = null;
+            held.Start();
             System.Diagnostics.Process extractor = null;
+            ManualResetEvent asked = new ManualResetEvent(false), pressed = new ManualResetEvent(false);
+            bool pressedWhileDownloading = false;
             try
             {
-                Ui.Run(() =>
+                MainForm form = StopUriCheck("stopped", "http://127.0.0.1:" + ((IPEndPoint)slow.LocalEndpoint).Port + "/", () => (extractor = MainForm.ActiveProcess) != null, new ManualResetEvent(false));
+                Assert.False(form.trRunner.IsAlive);
+                Assert.EndsWith("DyLinkTest.exe", extractor.StartInfo.FileName);
+                Assert.True(extractor.HasExited);
+
+                // Without link extraction the page download comes first; the window stays live.
+                ConfigInfo.Instance.CheckLink = false;
+                Thread server = new Thread(() =>
                 {
-                    form = Ui.NewMainForm();
-                    MainForm.ActiveProcess = null;
-                    Ui.WhenShown<URICheckForm>(dialog =>
+                    using (TcpClient client = held.AcceptTcpClient())
                     {
-                        Ui.Field<TextBox>(dialog, "c1TextProjectName").Text = "stopped";
-                        Ui.Field<TextBox>(dialog, "c1TextURI").Text = "http://127.0.0.1:" + ((IPEndPoint)slow.LocalEndpoint).Port + "/";
-                        Ui.Click(dialog, "c1ButtonStartCheck");
-                    });
-                    Ui.WhenShown<ProgressForm>(progress =>
-                    {
-                        while (MainForm.ActiveProcess == null)
-                            Application.DoEvents();
-                        extractor = MainForm.ActiveProcess;
-                        Ui.Click(progress, "c1Button1");
-                    });
-                    // The stopped thread tells of its end in message boxes.
-                    Ui.AnswerMessageBoxes(() =>
-                    {
-                        Ui.Call(form, "ribbonButtonCheckURI_Click", null, EventArgs.Empty);
-                        for (DateTime end = DateTime.Now.AddSeconds(30); form.trRunner.IsAlive && DateTime.Now < end; Thread.Sleep(50))
-                            Application.DoEvents();
-                    });
+                        asked.Set();
+                        pressedWhileDownloading = pressed.WaitOne(TimeSpan.FromSeconds(10));
+                    }
                 });
+                server.Start();
+                form = StopUriCheck("downloading", "http://127.0.0.1:" + ((IPEndPoint)held.LocalEndpoint).Port + "/", () => asked.WaitOne(0), pressed);
+                server.Join();
+                Assert.True(pressedWhileDownloading);
+                Assert.False(form.trRunner.IsAlive);
             }
             finally
             {
                 slow.Stop();
+                held.Stop();
             }
-            Assert.False(form.trRunner.IsAlive);
-            Assert.EndsWith("DyLinkTest.exe", extractor.StartInfo.FileName);
-            Assert.True(extractor.HasExited);
         }
 
         [Fact]

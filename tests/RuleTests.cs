@@ -136,6 +136,7 @@ namespace TELSAVO.Tests
             Directory.CreateDirectory(deep);
             Ui.Call(form, "CopyFolder", source, flat, false, false);
             Ui.Call(form, "CopyFolder", source, deep, false, true);
+            Ui.Call(form, "CopyFolder", source, deep, false, true);
             Assert.Equal(new[] { "a.html" }, Directory.GetFiles(flat, "*", SearchOption.AllDirectories).Select(Path.GetFileName));
             Assert.Equal(new[] { "a.html", "b.html" }, Directory.GetFiles(deep, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n));
 
@@ -163,6 +164,9 @@ namespace TELSAVO.Tests
         {
             string folder = Ui.NewProjectFolder();
             Directory.CreateDirectory(Path.Combine(folder, "existing"));
+            string outside = folder + "-outside", outsideName = "..\\" + Path.GetFileName(outside);
+            string[] notInside = { "프로젝트명은 프로젝트 폴더 안의 폴더 이름이어야 합니다" };
+            Directory.CreateDirectory(outside);
             Ui.Run(() =>
             {
                 FileCheckForm file = new FileCheckForm();
@@ -185,13 +189,19 @@ namespace TELSAVO.Tests
                     Ui.Field<RadioButton>(dialog, "radioButtonCssCheck").Checked = false;
                     Assert.Equal(new[] { "검사대상(Html,Css)을 선택해주세요" }, Ui.AnswerMessageBoxes(() => Ui.Click(dialog, "c1ButtonStartCheck")));
                     Ui.Field<RadioButton>(dialog, "radioButtonHtmlCheck").Checked = true;
+                    Ui.Field<TextBox>(dialog, "c1TextProjectName").Text = outsideName;
+                    Assert.Equal(notInside, Ui.AnswerMessageBoxes(() => Ui.Click(dialog, "c1ButtonStartCheck")));
+                    Ui.Field<TextBox>(dialog, "c1TextProjectName").Text = "existing";
                     Assert.Single(Ui.AnswerMessageBoxes(() => Ui.Click(dialog, "c1ButtonStartCheck")), text => text.Contains("existing 프로젝트가 존재합니다"));
                     Assert.True(Directory.Exists(Path.Combine(folder, "existing")));
                     Assert.True(dialog.Visible);
                 }
+                Ui.Field<TextBox>(direct, "c1TextProjectName").Text = outsideName;
+                Assert.Equal(notInside, Ui.AnswerMessageBoxes(() => Ui.Click(direct, "c1ButtonStartCheck")));
                 foreach (Form dialog in new Form[] { file, uri, direct })
                     dialog.Close();
             });
+            Assert.True(Directory.Exists(outside));
         }
     }
 }
