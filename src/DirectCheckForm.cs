@@ -25,8 +25,8 @@ namespace TELSAVO
                 return;
             }
 
-            string projectFolder = ConfigInfo.Instance.ProjectFolder;
-            if (!ConfigInfo.IsInsideFolder(projectFolder + "\\" + this.c1TextProjectName.Text, projectFolder))
+            string projectsFolder = ConfigInfo.Instance.ProjectFolder;
+            if (!ConfigInfo.IsInsideFolder(projectsFolder + "\\" + this.c1TextProjectName.Text, projectsFolder))
             {
                 MessageBox.Show("프로젝트명은 프로젝트 폴더 안의 폴더 이름이어야 합니다");
                 this.c1TextProjectName.Select();
