@@ -55,9 +55,8 @@ namespace TELSAVO
                 fs.Close();
                 return t;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string a = e.Message;
                 if (fs != null) fs.Close();
 
                 // Any failure, whether a missing file or unreadable XML, falls back to defaults.

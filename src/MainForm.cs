@@ -871,10 +871,10 @@ namespace TELSAVO
 		public bool FindEqualURI(System.Collections.ArrayList strURI1,  string strURI2)
 		{
 
-			if(strURI1.IndexOf((string)strURI2) != -1)
+			if(strURI1.IndexOf(strURI2) != -1)
 				return true;
 			//"/"로 끝나면 "/"를 지운것도 체크이다.
-			if (System.Convert.ChangeType(strURI2.Substring(strURI2.Length-1), typeof(string)).Equals(@"/"))
+			if (strURI2.Substring(strURI2.Length-1).Equals(@"/"))
 			{
 				strURI2 = strURI2.Substring(0, strURI2.Length-1);
 			}
@@ -882,7 +882,7 @@ namespace TELSAVO
 			{
 				strURI2 += @"/";
 			}
-			if(strURI1.IndexOf((string)strURI2) != -1)
+			if(strURI1.IndexOf(strURI2) != -1)
 				return true;
 			return false;
 		}

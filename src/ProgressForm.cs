@@ -68,7 +68,7 @@ namespace TELSAVO
             // "loading01.png".
             if (nTimerPos == 9)
             {
-                nTimerPos = 1; ;
+                nTimerPos = 1;
             }
 
             String strPng = "loading0" + nTimerPos.ToString() + ".png";
