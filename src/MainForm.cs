@@ -116,7 +116,7 @@ namespace TELSAVO
             int nCurrentDepth = 1;
             int nCurrentExtractCnt = 0;
             int nTempExtractDepth = 0;
-            int nJustShoseRow = 0;
+            int nShownRows = 0;
             ConfigInfo info = ConfigInfo.Instance;
 
             try
@@ -155,11 +155,11 @@ namespace TELSAVO
                             formProgress.SetLinkURL((string)(arrAllURIList[row]), nCurrentDepth);
                         };
 
-                    for (row = nJustShoseRow; row < arrAllURIList.Count; row++)
+                    for (row = nShownRows; row < arrAllURIList.Count; row++)
                     {
                         this.Invoke(dg4);
                     }
-                    nJustShoseRow = arrAllURIList.Count;
+                    nShownRows = arrAllURIList.Count;
 
                     nLastAllURIListCount = arrAllURIList.Count;
                     if (info.CheckLink)
@@ -190,11 +190,11 @@ namespace TELSAVO
                                     nTempExtractDepth = formProgress.SetDepth(nCurrentExtractCnt, nTempExtractDepth);
                                 }));
 
-                                for (row = nJustShoseRow; row < arrAllURIList.Count; row++)
+                                for (row = nShownRows; row < arrAllURIList.Count; row++)
                                 {
                                     this.Invoke(dg4);
                                 }
-                                nJustShoseRow = arrAllURIList.Count;
+                                nShownRows = arrAllURIList.Count;
 
                                 if (arrAllURIList.Count >= info.MaxPages)
                                 {
@@ -541,8 +541,8 @@ namespace TELSAVO
                         int nEnd = strStdErr.IndexOf(@"""", nStart + 1);
                         if (nEnd != -1)
                         {
-                            string tempString = strStdErr.Substring(nStart + 1, nEnd - nStart -1);
-                            if (tempString.CompareTo("1.6").CompareTo(0) >= 0)
+                            string strVersion = strStdErr.Substring(nStart + 1, nEnd - nStart -1);
+                            if (strVersion.CompareTo("1.6").CompareTo(0) >= 0)
                             {
                                 process.Close();
                                 bIsJavaRunable = true;
@@ -628,7 +628,7 @@ namespace TELSAVO
                         break;
                 }
 
-                string Temp =
+                string strArguments =
 					"-n "
 					+ "-f \""
 					+ tempErr
@@ -640,7 +640,7 @@ namespace TELSAVO
 					+FileName
 					+"\"";
 
-				startInfo = new System.Diagnostics.ProcessStartInfo(onsgmls_path, Temp);
+				startInfo = new System.Diagnostics.ProcessStartInfo(onsgmls_path, strArguments);
 				startInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 
 				ActiveProcess = System.Diagnostics.Process.Start(startInfo);
@@ -1427,10 +1427,10 @@ namespace TELSAVO
 
             string sResult = strURI.Substring( 0, nEnd);
             // 동적페이지일 경우
-            int slashIndex = sResult.IndexOf(":", nStart);
-            if (slashIndex != -1)
+            int colonIndex = sResult.IndexOf(":", nStart);
+            if (colonIndex != -1)
             {
-                sResult = sResult.Substring(0, slashIndex);
+                sResult = sResult.Substring(0, colonIndex);
             }
             return sResult;
 		}
@@ -1687,8 +1687,8 @@ namespace TELSAVO
 				return;
 
             //줄, 행번호는 행, 열 인덱스를 기준으로 생각하지 않아서 1씩 더해줌
-            int nRowX = int.Parse(sReturn[5]) + 1;   
-            string strColY = nRowX.ToString();
+            int nCol = int.Parse(sReturn[5]) + 1;   
+            string strCol = nCol.ToString();
 
             if (!ValidateError(strErrorLine))
             {
@@ -1696,7 +1696,7 @@ namespace TELSAVO
                 c1FlexGrid1.SetData(newRow.Index, "Type", imageList2.Images["info_16.png"]);
                 c1FlexGrid1.SetData(newRow.Index, "FileName", ChangeFileExtraChar(strFileName, true));
                 c1FlexGrid1.SetData(newRow.Index, "Row", sReturn[4]);
-                c1FlexGrid1.SetData(newRow.Index, "Col", strColY);
+                c1FlexGrid1.SetData(newRow.Index, "Col", strCol);
                 c1FlexGrid1.SetData(newRow.Index, "Content", sReturn[6]);
             }
 
@@ -1708,7 +1708,7 @@ namespace TELSAVO
                 c1FlexGrid1.SetData(newRow.Index, "Type", imageList2.Images["html_error_16.png"]);
                 c1FlexGrid1.SetData(newRow.Index, "FileName", ChangeFileExtraChar(strFileName, true));
                 c1FlexGrid1.SetData(newRow.Index, "Row", sReturn[4]);
-                c1FlexGrid1.SetData(newRow.Index, "Col", strColY);
+                c1FlexGrid1.SetData(newRow.Index, "Col", strCol);
                 c1FlexGrid1.SetData(newRow.Index, "RuleNum", nErrCode.ToString());
                 c1FlexGrid1.SetData(newRow.Index, "Jumsu", GetJumsuHtml(nErrCode));
                 c1FlexGrid1.SetData(newRow.Index, "Content", sReturn[8]);

@@ -281,11 +281,11 @@ namespace TELSAVO
 
 		private void c1ButtonIncludeAdd_Click(object sender, System.EventArgs e)
 		{
-			string dds = c1TextIncludePage.Text.Trim();
-			if(!dds.StartsWith("http"))
+			string strNewURI = c1TextIncludePage.Text.Trim();
+			if(!strNewURI.StartsWith("http"))
 			{
 				// "http://" 없이 주소가 입력되었을 경우 덧붙인다.
-				dds = "http://" + dds;
+				strNewURI = "http://" + strNewURI;
 			}
 
 			//중복체크
@@ -293,24 +293,24 @@ namespace TELSAVO
 			{
 				Row temp = c1FlexGridInclude.Rows[i];
 				string URI = (string)temp["URI"];
-				if(URI != null && URI.ToLower().CompareTo(dds.ToLower()) == 0)
+				if(URI != null && URI.ToLower().CompareTo(strNewURI.ToLower()) == 0)
 				{
 					MessageBox.Show("이미 입력된 URI입니다.");
 					return;
 				}
 			}
 
-			c1FlexGridInclude.AddItem(dds);
+			c1FlexGridInclude.AddItem(strNewURI);
 			c1TextIncludePage.Text = "";
 		}
 
 		private void c1ButtonExcludeAdd_Click(object sender, System.EventArgs e)
 		{
-			string dds = c1TextExcludePage.Text.Trim();
-			if(!dds.StartsWith("http"))
+			string strNewURI = c1TextExcludePage.Text.Trim();
+			if(!strNewURI.StartsWith("http"))
 			{
 				// "http://" 없이 주소가 입력되었을 경우 덧붙인다.
-				dds = "http://" + dds;
+				strNewURI = "http://" + strNewURI;
 			}
 
 			//중복체크
@@ -318,14 +318,14 @@ namespace TELSAVO
 			{
 				Row temp = c1FlexGridExclude.Rows[i];
 				string URI = (string)temp["URI"];
-				if(URI.ToLower().CompareTo(dds.ToLower()) == 0)
+				if(URI.ToLower().CompareTo(strNewURI.ToLower()) == 0)
 				{
 					MessageBox.Show("이미 입력된 URI입니다.");
 					return;
 				}
 			}
 
-			c1FlexGridExclude.AddItem(dds);
+			c1FlexGridExclude.AddItem(strNewURI);
 			c1TextExcludePage.Text = "";
 		}
 

@@ -40,34 +40,34 @@ namespace TELSAVO
 
             string[] paths = Directory.GetFiles(c1TextBoxProjectFolder.Text, "*.telsavo");
 
-            string str0, str1, str2, str3, str4, str5;
+            string strName, strURI, strDateTime, strCheckPage, strCheckHtml, strCheckCss;
 
             foreach (string strPath in paths)
             {
-                str0 = IniControl.getIni(strPath, "Project", "ProjectName");
-                str1 = IniControl.getIni(strPath, "Project", "ValidateURL"); // URL
-                str2 = IniControl.getIni(strPath, "Project", "DateTime");
-                str3 = IniControl.getIni(strPath, "Project", "CheckPage");
-                str4 = IniControl.getIni(strPath, "Project", "CheckHtml");
-                str5 = IniControl.getIni(strPath, "Project", "CheckCss");
+                strName = IniControl.getIni(strPath, "Project", "ProjectName");
+                strURI = IniControl.getIni(strPath, "Project", "ValidateURL"); // URL
+                strDateTime = IniControl.getIni(strPath, "Project", "DateTime");
+                strCheckPage = IniControl.getIni(strPath, "Project", "CheckPage");
+                strCheckHtml = IniControl.getIni(strPath, "Project", "CheckHtml");
+                strCheckCss = IniControl.getIni(strPath, "Project", "CheckCss");
 
                 // Only the exact INI strings "True" and "False" map to Y and N. Any other value,
                 // including a missing key, shows "-".
-                if ("True" == str4) str4 = "Y";
-                else if ("False" == str4) str4 = "N";
-                else str4 = "-";
+                if ("True" == strCheckHtml) strCheckHtml = "Y";
+                else if ("False" == strCheckHtml) strCheckHtml = "N";
+                else strCheckHtml = "-";
 
-                if ("True" == str5) str5 = "Y";
-                else if ("False" == str5) str5 = "N";
-                else str5 = "-";
+                if ("True" == strCheckCss) strCheckCss = "Y";
+                else if ("False" == strCheckCss) strCheckCss = "N";
+                else strCheckCss = "-";
 
                 Row row = c1FlexGrid1.AddItem(i.ToString());
-                c1FlexGrid1.SetData(row.Index, "projectname", str0); //name
-                c1FlexGrid1.SetData(row.Index, "uri", str1); //uri
-                c1FlexGrid1.SetData(row.Index, "validate", str2); //date
-                c1FlexGrid1.SetData(row.Index, "checkpage", str3); //check page
-                c1FlexGrid1.SetData(row.Index, "checkhtml", str4); //check html
-                c1FlexGrid1.SetData(row.Index, "checkcss", str5);  //check css
+                c1FlexGrid1.SetData(row.Index, "projectname", strName); //name
+                c1FlexGrid1.SetData(row.Index, "uri", strURI); //uri
+                c1FlexGrid1.SetData(row.Index, "validate", strDateTime); //date
+                c1FlexGrid1.SetData(row.Index, "checkpage", strCheckPage); //check page
+                c1FlexGrid1.SetData(row.Index, "checkhtml", strCheckHtml); //check html
+                c1FlexGrid1.SetData(row.Index, "checkcss", strCheckCss);  //check css
                 i++;
             }
         }
@@ -138,19 +138,19 @@ namespace TELSAVO
         private void DeleteProject(string strProjectName)
         {
             // Directory Delete
-            string strPath1 = c1TextBoxProjectFolder.Text + "\\" + strProjectName;
+            string strFolderPath = c1TextBoxProjectFolder.Text + "\\" + strProjectName;
 
             // file delete            
-            string strPath2 = c1TextBoxProjectFolder.Text + "\\" + strProjectName + ".telsavo";
+            string strFilePath = c1TextBoxProjectFolder.Text + "\\" + strProjectName + ".telsavo";
             
             // A name that is empty or leads out of the listed folder names no project of it.
-            if (!ConfigInfo.IsInsideFolder(strPath1, c1TextBoxProjectFolder.Text))
+            if (!ConfigInfo.IsInsideFolder(strFolderPath, c1TextBoxProjectFolder.Text))
                 return;
 
             // Deletes recursively; a missing folder leaves just the .telsavo file to delete.
-            if (Directory.Exists(strPath1))
-                Directory.Delete(strPath1, true);
-            File.Delete(strPath2);
+            if (Directory.Exists(strFolderPath))
+                Directory.Delete(strFolderPath, true);
+            File.Delete(strFilePath);
         }
 
     }
