@@ -38,9 +38,8 @@ namespace TELSAVO
             this.radioButtonHtmlCheck.Checked = true;
             this.radioButtonCssCheck.Checked = true;
 
-            // Index 3 is the "CSS 레벨 2.1" item, which matches the ProfileCss21 default of
-            // eCssCheckType.
-            this.comboBoxProfile.SelectedIndex = 3;
+            // The items stand in eTypeCssProfile's order, so this is the "CSS 레벨 2.1" item.
+            this.comboBoxProfile.SelectedIndex = (int)eTypeCssProfile.ProfileCss21;
             this.comboBoxProfile.Enabled = this.radioButtonCssCheck.Checked;
         }
 
